@@ -430,7 +430,7 @@ public class Battle_Sentaku : MonoBehaviour {
 				Ikusei_Mon_Main.money+= 500;
 			}else if(Ikusei_Mon_Main.Taikai_Lv == "A"){
 				Ikusei_Mon_Main.Taikai_Lv = "S";
-				Ikusei_Mon_Main.money+= 1500;
+				Ikusei_Mon_Main.money+= 1000;
 			}else if(Ikusei_Mon_Main.Taikai_Lv == "S"){
 				Ikusei_Mon_Main.Taikai_Lv = "BRONZE";
 				Ikusei_Mon_Main.money+= 3000;
