@@ -59,7 +59,6 @@ public static class Host
 				Engine.Touch(touchable[n - 1]);
 				break;
 			case "click":
-				n = 1;
 				if (words.Length > 2 && int.TryParse(words[words.Length - 1], out n)) rest = rest.Substring(0, rest.LastIndexOf(' '));
 				else n = 1;
 				string text = rest.Replace("\\n", "\n");
