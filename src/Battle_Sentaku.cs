@@ -192,12 +192,13 @@ public class Battle_Sentaku : MonoBehaviour {
 				// Random.Range with ints excludes the upper bound, so rand is 1 to 4 and one of
 				// the four enemy moves is always chosen.
 				rand = Random.Range(1,5);
-				// Offence is overwritten each turn, so variance compounds across turns; the float
-				// range is inclusive and the cast truncates, e.g. 100 gives 90 to 115.
-				Offence = (int)Random.Range((Offence*0.9f),(Offence*1.15f));
-				EnemyOffence = (int)Random.Range((EnemyOffence*0.9f),(EnemyOffence*1.15f));
-				T_Offence = (int)Random.Range((T_Offence*0.9f),(T_Offence*1.15f));
-				EnemyT_Offence =(int) Random.Range((EnemyT_Offence*0.9f),(EnemyT_Offence*1.15f));
+				// This turn's attack is drawn afresh from the base stat, so variance does not
+				// compound across turns; the float range is inclusive and the cast truncates, e.g.
+				// 100 gives 90 to 115.
+				randOffence = (int)Random.Range((Offence*0.9f),(Offence*1.15f));
+				EnemyOffence = (int)Random.Range((ene_data.Offence*0.9f),(ene_data.Offence*1.15f));
+				randT_Offence = (int)Random.Range((T_Offence*0.9f),(T_Offence*1.15f));
+				EnemyT_Offence =(int) Random.Range((ene_data.T_Offence*0.9f),(ene_data.T_Offence*1.15f));
 				Debug.Log(Offence);
 				//if文で特定のランダムの時に技の情報を保存
 				if(rand == 1){
@@ -244,7 +245,7 @@ public class Battle_Sentaku : MonoBehaviour {
 				// lands; the turnFlag_player check keeps it to once per turn.
 				if(Mon_Text_Gui.count_text == 6 && !turnFlag_player){
 					//プレイヤーの攻撃
-					addLimit = Offence + Mywaza_Offence - EnemyDiffence;
+					addLimit = randOffence + Mywaza_Offence - EnemyDiffence;
 					if(addLimit <= 0){
 						addLimit = 1;
 					}
@@ -286,7 +287,7 @@ public class Battle_Sentaku : MonoBehaviour {
 			if(MytypeKouka == 1){
 				if(Mon_Text_Gui.count_text == 6 && !turnFlag_player){
 					//プレイヤーの攻撃
-					addLimit = T_Offence + Mywaza_T_Offence - EnemyT_Diffence;
+					addLimit = randT_Offence + Mywaza_T_Offence - EnemyT_Diffence;
 					if(addLimit <= 0){
 						addLimit = 1;
 					}

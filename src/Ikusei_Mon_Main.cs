@@ -125,17 +125,9 @@ public class Ikusei_Mon_Main : MonoBehaviour {
 			int.TryParse(PlayerPrefs.GetString("GetMoneyTimeHour"),out hour);
 			int.TryParse(PlayerPrefs.GetString("GetMoneyTimeMin"),out min);
 			int.TryParse(PlayerPrefs.GetString("GetMoneyTimeSecond"),out second);
-			// Elapsed time in seconds since the stored timestamp. Each field difference is
-			// weighted in minutes (a year is 525600, a month is counted as 30 days, 43200), then
-			// the total is turned into seconds. A negative field difference is offset by the
-			// larger fields: stored 10:59:50 and now 11:00:05 gives (60 - 59)*60 + (5 - 50) = 15.
-			sabunTime = ((
-				((System.DateTime.Today.Year-year)*525600)
-				+((System.DateTime.Today.Month-month)*43200)
-				+((System.DateTime.Now.Day-day)*1440)
-				+((System.DateTime.Now.Hour-hour)*60)
-				+((System.DateTime.Now.Minute-min)))*60
-				+ (System.DateTime.Now.Second-second));
+			// Elapsed time in seconds since the stored timestamp, by the calendar, so a month
+			// boundary or a year counts its real length.
+			sabunTime = (int)(System.DateTime.Now - new System.DateTime(year, month, day, hour, min, second)).TotalSeconds;
 		}else{
 			PlayerPrefs.SetString("GetMoneyTimeYear",System.DateTime.Today.Year.ToString());
 			PlayerPrefs.SetString("GetMoneyTimeMonth",System.DateTime.Today.Month.ToString());
@@ -200,18 +192,6 @@ public class Ikusei_Mon_Main : MonoBehaviour {
 			MakingRealEsa();
 		}
 
-		MakingEsa();
-		
-		// About one launch in ten shows the dialog, and only when no level-up is pending.
-		ads_rand1 = Random.Range(1, 11);
-		if (ads_rand1 == 3)
-		{
-			if(!flagLevelUP && EXP < EXP_MAX)
-			{
-				Aid.showDialog();
-			}
-		}
-		
 		// BGM炷
 		soundMenuBGM.soundstop = "play";
 		
@@ -261,6 +241,18 @@ public class Ikusei_Mon_Main : MonoBehaviour {
 		
 		int.TryParse(PlayerPrefs.GetString("money"),out money);
 		Taikai_Lv = PlayerPrefs.GetString("Taikai_Lv");
+		
+		MakingEsa();
+		
+		// About one launch in ten shows the dialog, and only when no level-up is pending.
+		ads_rand1 = Random.Range(1, 11);
+		if (ads_rand1 == 3)
+		{
+			if(!flagLevelUP && EXP < EXP_MAX)
+			{
+				Aid.showDialog();
+			}
+		}
 	}
 	
 	// Update is called once per frame
@@ -568,13 +560,7 @@ public class Ikusei_Mon_Main : MonoBehaviour {
 		int.TryParse(PlayerPrefs.GetString("GetMoneyTimeSecond"),out second);
 		// Same seconds-since-timestamp formula as in Start; it must stay identical so both places
 		// count elapsed time the same way.
-		sabunTime = ((
-			((System.DateTime.Today.Year-year)*525600)
-			+((System.DateTime.Today.Month-month)*43200)
-			+((System.DateTime.Now.Day-day)*1440)
-			+((System.DateTime.Now.Hour-hour)*60)
-			+((System.DateTime.Now.Minute-min)))*60
-			+ (System.DateTime.Now.Second-second));
+		sabunTime = (int)(System.DateTime.Now - new System.DateTime(year, month, day, hour, min, second)).TotalSeconds;
 		
 		// Roughly one item per 10 elapsed seconds, capped at eight. Anything from 80 seconds up,
 		// including long absences, falls into the eight-item branch.

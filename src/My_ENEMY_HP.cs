@@ -20,15 +20,15 @@ public class My_ENEMY_HP : MonoBehaviour
     private void Update()
     {
         this.HP_PERCENT_Result = (float)Battle_Sentaku.EnemyHP / (float)Battle_Sentaku.EnemyHP_MAX;
-        // Step of 0.005 per frame means a full bar empties in 200 frames; the value may settle up
-        // to one step past the target.
+        // Step of 0.005 per frame means a full bar empties in 200 frames; the last step stops at
+        // the target.
         if (this.HP_PERCENT_Result > this.HP_PERCENT)
         {
-            this.HP_PERCENT += 0.005f;
+            this.HP_PERCENT = Mathf.Min(this.HP_PERCENT + 0.005f, this.HP_PERCENT_Result);
         }
         else if (this.HP_PERCENT_Result < this.HP_PERCENT)
         {
-            this.HP_PERCENT -= 0.005f;
+            this.HP_PERCENT = Mathf.Max(this.HP_PERCENT - 0.005f, this.HP_PERCENT_Result);
         }
         this.backRext = new Rect(this.resizeWidth * -100f, this.resizeHeight * 10f, this.resizeWidth * 230f * this.HP_PERCENT, this.resizeHeight * 20f);
         guiTexture.pixelInset = this.backRext;

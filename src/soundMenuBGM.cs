@@ -34,7 +34,7 @@ public class soundMenuBGM : MonoBehaviour {
 	
 	/// <summary>
 	/// Only one instance survives: this object is renamed briefly so Find returns an existing copy
-	/// under the original name; if one is found, this component removes itself.
+	/// under the original name; if one is found, this object removes itself.
 	/// </summary>
 	void Awake () {
     	DontDestroyOnLoad (this);
@@ -43,7 +43,7 @@ public class soundMenuBGM : MonoBehaviour {
     	this.name = nameOld + "(SingletonCheck)";
     	GameObject go = GameObject.Find (nameOld);
     	if(go != null) {
-	        Destroy(this);
+	        Destroy(this.gameObject);
 	    } else {
 	        this.name = nameOld;
     	}

@@ -182,7 +182,7 @@ public class MainScreenTests
 
 	static int MusicPlayers()
 	{
-		return Engine.Objects().Count(o => o.GetComponent<soundMenuBGM>() != null);
+		return Engine.Objects().Count(o => o.name.StartsWith("soundMenuBGM"));
 	}
 
 	[Fact]

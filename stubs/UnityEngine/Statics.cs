@@ -16,6 +16,8 @@ namespace UnityEngine
 	{
 		public static int RoundToInt(float f) { return (int)System.Math.Round(f, System.MidpointRounding.ToEven); }
 		public static int FloorToInt(float f) { return (int)System.Math.Floor(f); }
+		public static float Min(float a, float b) { return System.Math.Min(a, b); }
+		public static float Max(float a, float b) { return System.Math.Max(a, b); }
 	}
 
 	/// <summary>Frames are a fixed 1/60 s apart.</summary>
