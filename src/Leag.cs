@@ -57,7 +57,7 @@ public class Leag : MonoBehaviour
         this.resizeHeight = Screen.height / 600f;
 
         // Font size is scaled with width only, rounded: 13 * 2 = 26 on a 720-wide screen.
-        this.round = (float)13 * this.resizeWidth;
+        this.round = 13f * this.resizeWidth;
         this.intround = Mathf.RoundToInt(this.round);
 
         this.guiSkin3.button.fontSize = this.intround;

@@ -51,7 +51,7 @@ public class Mon_Text_Gui : MonoBehaviour
         this.resizeWidth = Screen.width / 360f;
         this.resizeHeight = Screen.height / 600f;
 
-        this.round = (float)16 * this.resizeWidth;
+        this.round = 16f * this.resizeWidth;
         this.intround = Mathf.RoundToInt(this.round);
 
         guiText.fontSize = this.intround;

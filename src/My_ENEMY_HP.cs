@@ -19,7 +19,7 @@ public class My_ENEMY_HP : MonoBehaviour
     }
     private void Update()
     {
-        this.HP_PERCENT_Result = (float)Battle_Sentaku.EnemyHP / (float)Battle_Sentaku.EnemyHP_MAX;
+        this.HP_PERCENT_Result = (float)Battle_Sentaku.EnemyHP / Battle_Sentaku.EnemyHP_MAX;
         // Step of 0.005 per frame means a full bar empties in 200 frames; the last step stops at
         // the target.
         if (this.HP_PERCENT_Result > this.HP_PERCENT)

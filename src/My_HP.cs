@@ -19,7 +19,7 @@ public class My_HP : MonoBehaviour
     }
     private void Update()
     {
-        this.HP_PERCENT_Result = (float)Battle_Sentaku.HP / (float)Battle_Sentaku.HP_MAX;
+        this.HP_PERCENT_Result = (float)Battle_Sentaku.HP / Battle_Sentaku.HP_MAX;
         // Two separate ifs; after one step they can both fire in a frame only if the step crosses
         // the target, which then swings back.
         if (this.HP_PERCENT_Result > this.HP_PERCENT)

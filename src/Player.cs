@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -60,10 +59,10 @@ public class Player : MonoBehaviour
         this.resizeHeight = Screen.height / 600f;
         // Range with min greater than max still returns a value between the two, so x starts in
         // [-150, -64].
-        this.x = UnityEngine.Random.Range(-64f, -150f);
-        this.y = UnityEngine.Random.Range(-29f, 50f);
+        this.x = Random.Range(-64f, -150f);
+        this.y = Random.Range(-29f, 50f);
         // Integer Range excludes the max, so dir is 1..4, one per diagonal direction.
-        this.dir = UnityEngine.Random.Range(1, 5);
+        this.dir = Random.Range(1, 5);
         if (this.dir == 1)
         {
             this.flagYoko = false;
