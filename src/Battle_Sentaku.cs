@@ -443,10 +443,9 @@ public class Battle_Sentaku : MonoBehaviour {
 				Ikusei_Mon_Main.money+= 7000;
 			}else if(Ikusei_Mon_Main.Taikai_Lv == "GOLD"){
 				Ikusei_Mon_Main.Taikai_Lv = "GOLD";
-				Ikusei_Mon_Main.money=Ikusei_Mon_Main.money;
 			}
 			
-			PlayerPrefs.SetString("Taikai_Lv",Ikusei_Mon_Main.Taikai_Lv.ToString());
+			PlayerPrefs.SetString("Taikai_Lv",Ikusei_Mon_Main.Taikai_Lv);
 			PlayerPrefs.SetString("money",Ikusei_Mon_Main.money.ToString());
 			Application.LoadLevel("MatchResult");
 		}

@@ -646,7 +646,7 @@ public class Ikusei_Mon_Main : MonoBehaviour {
 		// The child count is saved so the next Start can rebuild the same number of items before
 		// time-based spawning adds more.
 		GetEsaNum = this.transform.GetChildCount();
-		PlayerPrefs.SetString("GetEsaNum",this.transform.GetChildCount().ToString());
+		PlayerPrefs.SetString("GetEsaNum",GetEsaNum.ToString());
 	}
 	
 	// Fɉ1vʂIɃ}CO
