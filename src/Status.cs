@@ -96,44 +96,23 @@ public class Status : MonoBehaviour
     {
         // Drawn before the skin is set, so the label uses stylebase explicitly rather than the
         // skin.
-        GUI.Label(this.base2, string.Concat(new object[]
-		{
-			"持ち金 : ",
-			Ikusei_Mon_Main.money,
-			"\nAge : ",
-			Ikusei_Mon_Main.Age,
-			"\nLv : ",
-			Ikusei_Mon_Main.Lv,
-			"\nEXP : ",
-			Ikusei_Mon_Main.EXP,
-			"/",
-			Ikusei_Mon_Main.EXP_MAX,
-			"\nHP : ",
-			Ikusei_Mon_Main.HP,
-			"\n攻撃力 : ",
-			Ikusei_Mon_Main.Offence,
-			"\n守備力 : ",
-			Ikusei_Mon_Main.Diffence,
-			"\n特殊攻撃力 : ",
-			Ikusei_Mon_Main.T_Offence,
-			"\n特殊守備力 : ",
-			Ikusei_Mon_Main.T_Diffence,
-			"\nWaza1 : ",
-			this.wazaitiran1.name,
-			"\nWaza2 : ",
-			this.wazaitiran2.name,
-			"\nWaza3 : ",
-			this.wazaitiran3.name,
-			"\nWaza4 : ",
-			this.wazaitiran4.name,
-			"\nランク : ",
-			Ikusei_Mon_Main.Taikai_Lv,
-            "\n勝利数 : ",
-			Ikusei_Mon_Main.Win_cnt,
-            "\n敗北数 : ",
-			Ikusei_Mon_Main.Lose_cnt,
-             "\n"
-		}), this.stylebase);
+        GUI.Label(this.base2, "持ち金 : " + Ikusei_Mon_Main.money
+            + "\nAge : " + Ikusei_Mon_Main.Age
+            + "\nLv : " + Ikusei_Mon_Main.Lv
+            + "\nEXP : " + Ikusei_Mon_Main.EXP + "/" + Ikusei_Mon_Main.EXP_MAX
+            + "\nHP : " + Ikusei_Mon_Main.HP
+            + "\n攻撃力 : " + Ikusei_Mon_Main.Offence
+            + "\n守備力 : " + Ikusei_Mon_Main.Diffence
+            + "\n特殊攻撃力 : " + Ikusei_Mon_Main.T_Offence
+            + "\n特殊守備力 : " + Ikusei_Mon_Main.T_Diffence
+            + "\nWaza1 : " + this.wazaitiran1.name
+            + "\nWaza2 : " + this.wazaitiran2.name
+            + "\nWaza3 : " + this.wazaitiran3.name
+            + "\nWaza4 : " + this.wazaitiran4.name
+            + "\nランク : " + Ikusei_Mon_Main.Taikai_Lv
+            + "\n勝利数 : " + Ikusei_Mon_Main.Win_cnt
+            + "\n敗北数 : " + Ikusei_Mon_Main.Lose_cnt
+            + "\n", this.stylebase);
 
         GUI.skin = this.guiSkin;
 
