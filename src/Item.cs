@@ -3,7 +3,7 @@ using UnityEngine;
 public class Item : MonoBehaviour {
 
 	/** 񏊎m */
-	public static int serial_mon_num = 0;
+	public static int serial_item_num = 0;
 	
 	/** mAonoNavr1XäڎsBvp */
 	
@@ -40,7 +40,7 @@ public class Item : MonoBehaviour {
 
 		// Selection and confirmation state are static, so they are reset on every entry to this
 		// scene.
-		serial_mon_num = 0;
+		serial_item_num = 0;
 		
 		int.TryParse(PlayerPrefs.GetString("money"),out money);
 
@@ -63,7 +63,7 @@ public class Item : MonoBehaviour {
 				// Only the saved money is reduced; the local copy keeps the old value until this
 				// scene starts again.
 				PlayerPrefs.SetString("money",(money - price).ToString());
-				if(serial_mon_num == 1){
+				if(serial_item_num == 1){
 					// Setting EXP to the threshold makes the main screen's Update trigger a
 					// level-up on its next frame, so Age rises by 10 here plus 3 from that
 					// level-up.
@@ -72,7 +72,7 @@ public class Item : MonoBehaviour {
 					Ikusei_Mon_Main.Age = Ikusei_Mon_Main.Age + 10;
 					PlayerPrefs.SetString("Age",Ikusei_Mon_Main.Age.ToString());
 				}
-				serial_mon_num = 0;
+				serial_item_num = 0;
 				
 				
 				Application.LoadLevel("MenuPage");
@@ -86,7 +86,7 @@ public class Item : MonoBehaviour {
 			GUI.Label(new Rect(230*resizeWidth,120*resizeHeight,200*resizeWidth,50*resizeHeight),"100万円");
 			GUI.Label(new Rect(100*resizeWidth,430*resizeHeight,200*resizeWidth,50*resizeHeight),"Money　　　　　　　"+money.ToString()+"万円");
 			
-			if(serial_mon_num == 1){
+			if(serial_item_num == 1){
 				// The select button turns red once the fruit is chosen. The background is put back
 				// to black after the button is drawn, so the buttons drawn later stay black.
 				guiSkin.button.normal.background = red;
@@ -94,10 +94,10 @@ public class Item : MonoBehaviour {
 				guiSkin.button.normal.background = black;
 			}
 			if(GUI.Button(new Rect(300*resizeWidth,100*resizeHeight,50*resizeWidth,50*resizeHeight),"選択")) {
-				serial_mon_num = 1;
+				serial_item_num = 1;
 				price = 100;
 			}
-			if(serial_mon_num == 1){
+			if(serial_item_num == 1){
 				GUI.skin = guiSkin2;
 				GUI.Label(new Rect(90*resizeWidth,200*resizeHeight,200*resizeWidth,30*resizeHeight),"備考：寿命が縮まるかも…");
 				GUI.skin = guiSkin;
@@ -106,7 +106,7 @@ public class Item : MonoBehaviour {
 
 			// price stays 0 until an item is selected, and the button is shown only when money
 			// covers the price. Example: money 150 and price 100 allow a purchase.
-			if(money - price >= 0 && serial_mon_num != 0){
+			if(money - price >= 0 && serial_item_num != 0){
 				if(GUI.Button(new Rect(300*resizeWidth,450*resizeHeight,50*resizeWidth,50*resizeHeight),"購入")) {
 					flag = true;
 				}

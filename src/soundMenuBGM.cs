@@ -52,7 +52,7 @@ public class soundMenuBGM : MonoBehaviour {
 	private string aplname = string.Empty;
 	private string soundname = string.Empty;
 	
-	private bool aplnameChange = false;
+	private bool soundstopChange = false;
 	
 	// Update is called once per frame
 	void Update () {
@@ -62,14 +62,14 @@ public class soundMenuBGM : MonoBehaviour {
 		// Change detection: the clip is chosen again only in a frame where soundstop differs from
 		// the previous frame.
 		if (soundname != soundstop) {
-			aplnameChange = true;
+			soundstopChange = true;
 		}else{
-			aplnameChange = false;
+			soundstopChange = false;
 		}
 		aplname = Application.loadedLevelName;
 		soundname = soundstop;
 		
-		if (aplnameChange) {
+		if (soundstopChange) {
 			if(soundstop == "match"){
 				audio1Switch = false;
 			}
